@@ -41,15 +41,14 @@ public class AutoStretchSprite : MonoBehaviour
 		Vector3 scale = new Vector3(1f,1f,1f);		
 		
 		if (keepAspect) {
-			Vector2 scaleFactor = new Vector2(width / height, height / width);
-			// The branch is chosen by whichever axis needs the larger factor to reach the screen
-			// edge.
+			// The axis that needs the larger factor to reach the screen edge gives it to both, so
+			// the sprite keeps its aspect and covers the screen.
 			if (worldScreenWidth / width > worldScreenHeight / height) {
 				scale.x = worldScreenWidth / width;
-				scale.y = scale.x * scaleFactor.y;
+				scale.y = scale.x;
             } else {
 				scale.y = worldScreenHeight / height;
-				scale.x = scale.y * scaleFactor.x;
+				scale.x = scale.y;
             }
 		} else {
 			scale.x = worldScreenWidth / width;
