@@ -25,6 +25,7 @@ public class FullAdLauncher : MonoBehaviour {
         {           
             GoogleMobileAdsDemoScript ads = Camera.main.GetComponent<GoogleMobileAdsDemoScript>();
             Debug.Log("Request Interstitial Start...");
+            ads.RequestInterstitial();
             Debug.Log("Request Interstitial Ends");
             isDisplayingPopup = true;
             PlayerPrefs.SetInt("NumberOfMovesOnGamePlay", 0);

@@ -114,6 +114,21 @@ public class ParkTests
 	}
 
 	[Fact]
+	public void Job7_TheFourthCountedTapRequestsAFullScreenAd ()
+	{
+		OpenGame ();
+		int before = GoogleMobileAdsDemoScript.InterstitialRequests;
+		Run ("tap Kite", "wait 2.5", "tap Duck", "wait 2.5", "tap Kite", "wait 2.5");
+		Assert.Equal (4, PlayerPrefs.GetInt ("NumberOfMovesOnGamePlay"));
+		Assert.Equal (before, GoogleMobileAdsDemoScript.InterstitialRequests);
+		Run ("tap Slide");
+		Assert.Equal (5, PlayerPrefs.GetInt ("NumberOfMovesOnGamePlay"));
+		Run ("wait 0.0167");
+		Assert.Equal (before + 1, GoogleMobileAdsDemoScript.InterstitialRequests);
+		Assert.Equal (0, PlayerPrefs.GetInt ("NumberOfMovesOnGamePlay"));
+	}
+
+	[Fact]
 	public void Job8_AnInterstitialEveryThirtySecondsUntilDestroyGAds ()
 	{
 		Park.Start ();
