@@ -79,10 +79,12 @@ public static class Park
 		foreach (GameObject o in Engine.Objects) {
 			Vector3 p = o.transform.position, s = o.transform.localScale;
 			text.AppendFormat ("{0} [{1}] ({2:0.00}, {3:0.00}, {4:0.00}) scale ({5:0.00}, {6:0.00}, {7:0.00})", o.name, o.tag, p.x, p.y, p.z, s.x, s.y, s.z);
-			if (o.GetComponent<Text> () != null)
-				text.AppendFormat (" text \"{0}\"", o.GetComponent<Text> ().text);
-			if (o.GetComponent<Animator> () != null && flags.Any (o.GetComponent<Animator> ().GetBool))
-				text.Append (" flags " + string.Join (" ", flags.Where (o.GetComponent<Animator> ().GetBool)));
+			Text label = o.GetComponent<Text> ();
+			if (label != null)
+				text.AppendFormat (" text \"{0}\"", label.text);
+			Animator animator = o.GetComponent<Animator> ();
+			if (animator != null && flags.Any (animator.GetBool))
+				text.Append (" flags " + string.Join (" ", flags.Where (animator.GetBool)));
 			AudioSource source = o.GetComponent<AudioSource> ();
 			if (source != null)
 				text.AppendFormat (" sound {0} {1} volume {2:0.00}{3}", source.clip?.name ?? "none", source.isPlaying ? "playing" : "stopped", source.volume, source.loop ? " loop" : "");
