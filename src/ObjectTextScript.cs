@@ -34,8 +34,10 @@ public class ObjectTextScript : MonoBehaviour {
 	public void OnDown()
 	{
 		Debug.Log ("OnDown ::::");
-		// Every return tween targets this position, so it is captured fresh on each tap.
-		initalPosition = gameObject.transform.position;
+		// Every return tween targets this position, so it is captured only on a tap that finds the
+		// object at rest; a tap during a move keeps it.
+		if (!isAnimating)
+			initalPosition = gameObject.transform.position;
 		// Marks a popup in progress; EmptyTextValue switches it to "popup1" two seconds later.
 		GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<CheckPOPUPValidity> ().actionName = "popup";
 		// Only the listed tags do anything; an unlisted tag still clears the label and flags after

@@ -75,6 +75,10 @@ public class ParkTests
 			Assert.Equal (0.8f, farthest, 3);
 			Assert.Equal (start, Position (name));
 		}
+		// A second tap during the move keeps the start position.
+		Vector3 home = Position ("Beach ball");
+		Run ("tap Beach ball", "wait 0.15", "tap Beach ball", "wait 3");
+		Assert.Equal (home, Position ("Beach ball"));
 	}
 
 	[Fact]
