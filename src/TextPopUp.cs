@@ -62,8 +62,8 @@ public class TextPopUp : MonoBehaviour
 		// Slides the object tagged Textpopup to bottom centre over 0.5 s, and the cleanup below
 		// runs only when that finishes.
 		LeanTween.move (GameObject.FindGameObjectWithTag ("Textpopup"), Camera.main.ViewportToWorldPoint (new Vector3 (0.5f, 0.0f, 0.0f)), 0.5f).setOnComplete (() => {
-			Destroy (prefabPopUp);
-			GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<CheckPOPUPValidity> ().actionName = "popup";
+			Destroy (prefabPopUpObj);
+			GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<CheckPOPUPValidity> ().actionName = "popup1";
 		});
 	}
 }

@@ -150,7 +150,7 @@ public class ParkTests
 	}
 
 	[Fact]
-	public void Job9_TappingThePopupClearsItAndSlidesItAway ()
+	public void Job9_TappingThePopupClearsItAndSlidesItDown ()
 	{
 		OpenGame ();
 		Run ("tap Kite", "wait 0.3", "tap Textpopup");
@@ -158,8 +158,11 @@ public class ParkTests
 		Run ("wait 0.25");
 		Assert.InRange (Position ("Textpopup").y, -4.9f, -1.6f);
 		Assert.Equal (0f, Position ("Textpopup").x);
-		Run ("wait 0.3");
-		Assert.DoesNotContain (Engine.Objects, o => o.name == "Textpopup" || o.name == "Label");
+		// It holds the name sound, so it stays, and a tap after a late dismiss still shows a name.
+		Run ("wait 2.3", "tap Textpopup", "wait 0.6", "tap Duck", "wait 0.3");
+		Assert.Equal (-5f, Position ("Textpopup").y);
+		Assert.Equal ("Duck", Label);
+		Assert.Equal ("Duck", Sound ("Textpopup").clip.name);
 	}
 
 	[Fact]
