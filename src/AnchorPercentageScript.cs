@@ -43,7 +43,7 @@ public class AnchorPercentageScript : MonoBehaviour
 		int width = Screen.width;
 		// Percentages run 0 to 100 of the screen size, e.g. 25% of 800 px gives 200 px; z 1.0 is
 		// the distance in front of the camera.
-		Vector3 position = new Vector3 (percentage/100.0f*width, this.transform.position.y, 1.0f);
+		Vector3 position = new Vector3 (percentage/100.0f*width, Camera.main.WorldToScreenPoint (this.transform.position).y, 1.0f);
 		this.transform.position = Camera.main.ScreenToWorldPoint (position);
 	}
 
@@ -51,7 +51,7 @@ public class AnchorPercentageScript : MonoBehaviour
 	{
 		YPercentage = percentage;
 		int height = Screen.height;
-		Vector3 position = new Vector3 (this.transform.position.x, percentage/100.0f*height, 1.0f);
+		Vector3 position = new Vector3 (Camera.main.WorldToScreenPoint (this.transform.position).x, percentage/100.0f*height, 1.0f);
 		this.transform.position = Camera.main.ScreenToWorldPoint (position);
 	}
 

@@ -176,6 +176,11 @@ public class ParkTests
 		Assert.Equal (2.5f, Position ("Kite").y, 4);
 		Assert.Equal (-9f, Position ("Kite").z, 4);
 		Assert.Equal (40f / 3 / 10 + 0.1f, Park.Find ("Grass").transform.localScale.x, 4);
+		GameObject marker = new GameObject ("Marker", typeof(AnchorPercentageScript));
+		marker.transform.position = new Vector3 (0, 2, 0);
+		marker.GetComponent<AnchorPercentageScript> ().XAnchorMode = AnchorPercentageScript.AnchorPercentageMode.AnchorPercentageDefined;
+		Run ("wait 0.1");
+		Assert.Equal (2f, Position ("Marker").y, 4);
 		Run ("screen 1280 720", "wait 0.1");
 		Assert.Equal (160f / 9 / 19.2f, Park.Find ("Background").transform.localScale.x, 4);
 		Assert.Equal (10 / 10.8f, Park.Find ("Background").transform.localScale.y, 4);
