@@ -52,9 +52,9 @@ public class MusicToolBarButton : MonoBehaviour
 		// Reset all buttons first, then press this one, so at most one track plays; in the
 		// opposite order the broadcast would also stop this button.
 		if (btnState == ButtonState.ButtonStateNormal) {
-			GameObject musicToolBarContianer = GameObject.FindGameObjectWithTag (MUSIC_TOOLBAR);
-			if (musicToolBarContianer != null) {
-				MusicToolBar musicToolBar = musicToolBarContianer.GetComponent<MusicToolBar> ();
+			GameObject musicToolBarContainer = GameObject.FindGameObjectWithTag (MUSIC_TOOLBAR);
+			if (musicToolBarContainer != null) {
+				MusicToolBar musicToolBar = musicToolBarContainer.GetComponent<MusicToolBar> ();
 
 				if (musicToolBar != null) {
 					musicToolBar.SendBroadCastMessage ();

@@ -12,7 +12,7 @@ public class ObjectTextScript : MonoBehaviour {
 	public string TagName;
 
 	public Text guiText;
-	private Vector3 initalPosition;
+	private Vector3 initialPosition;
 	private textMusicScript text = new textMusicScript ();
 	private bool isAnimating;
 	private LTDescr descUp, descDown;
@@ -37,7 +37,7 @@ public class ObjectTextScript : MonoBehaviour {
 		// Every return tween targets this position, so it is captured only on a tap that finds the
 		// object at rest; a tap during a move keeps it.
 		if (!isAnimating)
-			initalPosition = gameObject.transform.position;
+			initialPosition = gameObject.transform.position;
 		// Marks a popup in progress; EmptyTextValue switches it to "popup1" two seconds later.
 		GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<CheckPOPUPValidity> ().actionName = "popup";
 		// Only the listed tags do anything; an unlisted tag still clears the label and flags after
@@ -140,7 +140,7 @@ public class ObjectTextScript : MonoBehaviour {
 	}
 	void MoveUp()
 	{
-		float currentY = initalPosition.y;
+		float currentY = initialPosition.y;
 		isAnimating = true;
 		// The tween looks up the first object with this tag, so two objects sharing a tag can move
 		// the wrong one.
@@ -153,7 +153,7 @@ public class ObjectTextScript : MonoBehaviour {
 
 	void MoveDown()
 	{
-		float currentY = initalPosition.y;
+		float currentY = initialPosition.y;
 		isAnimating = true;
 		descUp = LeanTween.moveY (GameObject.FindGameObjectWithTag (this.tag), (currentY - 0.8f), 0.3f);
 	
@@ -173,7 +173,7 @@ public class ObjectTextScript : MonoBehaviour {
 	void MoveYToGetIntoPositionForAirBaloon()
 	{
 		// A 0.1 second pause before the slow return keeps the balloon at the bottom briefly.
-		descDown = LeanTween.moveY (gameObject, initalPosition.y, 1f).setDelay(0.1f);
+		descDown = LeanTween.moveY (gameObject, initialPosition.y, 1f).setDelay(0.1f);
 		descDown.setOnComplete ((object c) => {
 			isAnimating = false;
 			descDown = null;
@@ -181,7 +181,7 @@ public class ObjectTextScript : MonoBehaviour {
 	}
 	void MoveYToGetIntoPosition()
 	{
-		descDown = LeanTween.moveY (gameObject, initalPosition.y, 1f).setEase (LeanTweenType.easeOutBounce);
+		descDown = LeanTween.moveY (gameObject, initialPosition.y, 1f).setEase (LeanTweenType.easeOutBounce);
 		descDown.setOnComplete ((object c) => {
 			isAnimating = false;
 			descDown = null;
@@ -190,7 +190,7 @@ public class ObjectTextScript : MonoBehaviour {
 	
 	void MoveRight()
 	{
-		float currentX = initalPosition.x;
+		float currentX = initialPosition.x;
 		isAnimating = true;
 		LeanTween.moveX (GameObject.FindGameObjectWithTag (this.tag), (currentX + 0.8f), 0.3f).setOnComplete( (object c) => {
 		    
@@ -202,14 +202,14 @@ public class ObjectTextScript : MonoBehaviour {
 		if(gameObject.tag == "Kite")
 		{
 				// The kite goes back on both axes because MoveLeft also moves it down.
-				LeanTween.move (gameObject, new Vector3(initalPosition.x,initalPosition.y,initalPosition.z), 1f).setOnComplete ((object c) => {
+				LeanTween.move (gameObject, new Vector3(initialPosition.x,initialPosition.y,initialPosition.z), 1f).setOnComplete ((object c) => {
 				isAnimating = false;
 			
 			});
 		}
 		else
 		{
-				LeanTween.moveX (gameObject, initalPosition.x, 1f).setOnComplete ((object c) => {
+				LeanTween.moveX (gameObject, initialPosition.x, 1f).setOnComplete ((object c) => {
 				isAnimating = false;
 				
 			});
@@ -219,8 +219,8 @@ public class ObjectTextScript : MonoBehaviour {
 	
 	void MoveLeft()
 	{
-		float currentX = initalPosition.x;
-		float currentY = initalPosition.y;
+		float currentX = initialPosition.x;
+		float currentY = initialPosition.y;
 		isAnimating = true;
 		if (gameObject.tag == "Kite") 
 		{
@@ -251,7 +251,7 @@ public class ObjectTextScript : MonoBehaviour {
 			if (descDown != null) {
 				descDown.reset ();
 			}
-			gameObject.transform.position = initalPosition;
+			gameObject.transform.position = initialPosition;
 			isAnimating = false;
 		}
 		MoveUp ();
