@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class textMusicScript : MonoBehaviour 
 {
 
-	string GetTagName;
+	string TagName;
 	AudioClip TextMusic;
 
 	// Use this for initialization
@@ -53,10 +53,10 @@ public class textMusicScript : MonoBehaviour
     AudioSource GetSoundComponentOfGameObject()
     {
         //Get tag name from camera object which is checked when a ray hits any object having predefined tags in scene
-        GetTagName = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<CheckPOPUPValidity>().Tagname;
+        TagName = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<CheckPOPUPValidity>().Tagname;
 
         //based on clicked tagname, get object sound clip and play respective sound
-        switch (GetTagName)
+        switch (TagName)
         {
             case "Airplane":
                 // Paths are relative to a Resources folder and have no file extension; a missing
