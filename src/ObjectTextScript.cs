@@ -202,7 +202,7 @@ public class ObjectTextScript : MonoBehaviour {
 		if(gameObject.tag == "Kite")
 		{
 				// The kite goes back on both axes because MoveLeft also moves it down.
-				LeanTween.move (gameObject, new Vector3(initialPosition.x,initialPosition.y,initialPosition.z), 1f).setOnComplete ((object c) => {
+				LeanTween.move (gameObject, initialPosition, 1f).setOnComplete ((object c) => {
 				isAnimating = false;
 			
 			});
